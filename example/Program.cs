@@ -1,0 +1,29 @@
+// Plays the engine's part for one level; each argument is the tag of one object entering the trigger.
+using System;
+using System.Threading;
+using UnityEngine;
+using UnityEngine.SceneManagement;
+
+public static class Program
+{
+    public static void Main(string[] args)
+    {
+        GameObject scene = new GameObject();
+        scene.AddComponent<SingltonClass>();
+        scene.AddComponent<EventManager>();
+        GamePlay gamePlay = scene.AddComponent<GamePlay>();
+        gamePlay.LevelEndPannel = new GameObject();
+        gamePlay.LevelEndPannel.SetActive(false);
+        trigger ringTrigger = scene.AddComponent<trigger>();
+        foreach (CarData car in SingltonClass.Instance.data.Cars)
+            Console.WriteLine($"gun {car.GunId}: clip size {car.clipsizeupgradecount}, zoom {car.ZoomupgradeCount}, ammo pack {car.AmmoPackupgradeCount}");
+        foreach (string tag in args)
+            ringTrigger.OnTriggerEnter(new GameObject { tag = tag }.AddComponent<Collider>());
+        Console.WriteLine($"rings: {ringTrigger.ringcount}, level end panel shown: {gamePlay.LevelEndPannel.activeSelf}");
+        if (!gamePlay.LevelEndPannel.activeSelf)
+            return;
+        while (SceneManager.loadedScene == null)
+            Thread.Sleep(100);
+        Console.WriteLine($"scene: {SceneManager.loadedScene}, level done: {GameOver.leveldone}");
+    }
+}
