@@ -1,4 +1,3 @@
-// Plays the engine's part for one level; each argument is the tag of one object entering the trigger.
 using System;
 using System.Threading;
 using UnityEngine;
@@ -15,8 +14,6 @@ public static class Program
         gamePlay.LevelEndPannel = new GameObject();
         gamePlay.LevelEndPannel.SetActive(false);
         trigger ringTrigger = scene.AddComponent<trigger>();
-        foreach (CarData car in SingltonClass.Instance.data.Cars)
-            Console.WriteLine($"gun {car.GunId}: clip size {car.clipsizeupgradecount}, zoom {car.ZoomupgradeCount}, ammo pack {car.AmmoPackupgradeCount}");
         foreach (string tag in args)
             ringTrigger.OnTriggerEnter(new GameObject { tag = tag }.AddComponent<Collider>());
         Console.WriteLine($"rings: {ringTrigger.ringcount}, level end panel shown: {gamePlay.LevelEndPannel.activeSelf}");

@@ -1,5 +1,6 @@
 using UnityEngine;
 using System.IO; 
+using System.Runtime.Serialization;
 using System.Runtime.Serialization.Formatters.Binary;
 
 public static class SaveLoadManager 
@@ -31,7 +32,8 @@ public static class SaveLoadManager
 		if (File.Exists (Application.persistentDataPath + "/" + fileName)) 
 		{
 			BinaryFormatter Bformmter = new BinaryFormatter ();
-			FileStream File = new FileStream (Application.persistentDataPath + "/" + fileName, FileMode.Open);
+			Bformmter.Binder = new SaveBinder ();
+			using FileStream File = new FileStream (Application.persistentDataPath + "/" + fileName, FileMode.Open);
 			GameData data=new GameData();
 			data = Bformmter.Deserialize (File) as GameData;
 			File.Close ();
@@ -44,3 +46,13 @@ public static class SaveLoadManager
 		}
 	}
 } 
+
+class SaveBinder : SerializationBinder
+{
+	public override System.Type BindToType (string assemblyName, string typeName)
+	{
+		if (typeName != "GameData" && typeName != "CarData")
+			throw new SerializationException (typeName);
+		return System.Type.GetType (typeName);
+	}
+}
