@@ -1,4 +1,5 @@
 using System.IO;
+using System.Runtime.Serialization;
 using System.Threading;
 using UnityEngine;
 using UnityEngine.SceneManagement;
@@ -20,7 +21,11 @@ public class Tests
         first.Cars[3].ZoomupgradeCount = 2;
         SaveLoadManager.SaveData(first);
         Assert.Equal(2, new GameObject().AddComponent<SingltonClass>().data.Cars[3].ZoomupgradeCount);
+        SaveLoadManager.SaveData(new ForeignSave());
+        Assert.Throws<SerializationException>(SaveLoadManager.LoadData);
     }
+
+    [System.Serializable] class ForeignSave : GameData { }
 
     [Fact]
     public void EnemyKilledReachesItsListener()
