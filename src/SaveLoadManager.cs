@@ -9,9 +9,9 @@ public static class SaveLoadManager
 	public const string  fileName = "Saved GameData";
 	public static void SaveData ( GameData data)
 	{
-		BinaryFormatter Bformmter = new BinaryFormatter ();
+		BinaryFormatter formatter = new BinaryFormatter ();
 		FileStream File = new FileStream (Application.persistentDataPath + "/" + fileName, FileMode.Create);
-		Bformmter.Serialize (File, data);
+		formatter.Serialize (File, data);
 		File.Close ();
 	}
 
@@ -19,10 +19,10 @@ public static class SaveLoadManager
 	{
 		if (!File.Exists (Application.persistentDataPath + "/" + fileName)) 
 		{
-			BinaryFormatter Bformmter = new BinaryFormatter ();
+			BinaryFormatter formatter = new BinaryFormatter ();
 			FileStream File = new FileStream (Application.persistentDataPath + "/" + fileName, FileMode.Create);
 		    data.InitializeCarNames();
-			Bformmter.Serialize (File, data);
+			formatter.Serialize (File, data);
 			File.Close ();
 		}
 	}
@@ -31,11 +31,11 @@ public static class SaveLoadManager
 	{
 		if (File.Exists (Application.persistentDataPath + "/" + fileName)) 
 		{
-			BinaryFormatter Bformmter = new BinaryFormatter ();
-			Bformmter.Binder = new SaveBinder ();
+			BinaryFormatter formatter = new BinaryFormatter ();
+			formatter.Binder = new SaveBinder ();
 			using FileStream File = new FileStream (Application.persistentDataPath + "/" + fileName, FileMode.Open);
 			GameData data=new GameData();
-			data = Bformmter.Deserialize (File) as GameData;
+			data = formatter.Deserialize (File) as GameData;
 			File.Close ();
 			return data;
 		}
