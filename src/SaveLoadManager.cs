@@ -15,7 +15,7 @@ public static class SaveLoadManager
 		File.Close ();
 	}
 
-	public static void SaveDefualtData (  GameData data)
+	public static void SaveDefaultData (  GameData data)
 	{
 		if (!File.Exists (Application.persistentDataPath + "/" + fileName)) 
 		{

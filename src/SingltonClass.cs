@@ -20,7 +20,7 @@ public class SingltonClass : MonoBehaviour
        data = new GameData();
 
         // Defaults are written before loading, so LoadData reads them back.
-        SaveLoadManager.SaveDefualtData(data);
+        SaveLoadManager.SaveDefaultData(data);
 
         data = SaveLoadManager.LoadData();
 
