@@ -34,8 +34,7 @@ public static class SaveLoadManager
 			BinaryFormatter formatter = new BinaryFormatter ();
 			formatter.Binder = new SaveBinder ();
 			using FileStream File = new FileStream (Application.persistentDataPath + "/" + fileName, FileMode.Open);
-			GameData data=new GameData();
-			data = formatter.Deserialize (File) as GameData;
+			GameData data = formatter.Deserialize (File) as GameData;
 			File.Close ();
 			return data;
 		}
